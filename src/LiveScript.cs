@@ -13,14 +13,13 @@ public class LiveScript : UnityEngine.MonoBehaviour
 	// This will hold one object reference only
 	public virtual void Awake ()
     {
-        bool true_rt = true;
         // A copy arriving with a later scene load is destroyed, keeping the first one.
-        if (isCreated == true_rt) // Checking if an instance already exist or not
-            UnityEngine.Object.Destroy((UnityEngine.Object) gameObject); // If exist, destroy the new instance object
+        if (isCreated) // Checking if an instance already exist or not
+            UnityEngine.Object.Destroy(gameObject); // If exist, destroy the new instance object
 		else
         {  // If It doesn't exist, do not destroy it on load.
             // isCreated is static, so it marks the surviving object for every later scene.
-            UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object) gameObject);
+            UnityEngine.Object.DontDestroyOnLoad(gameObject);
 			isCreated = true;
 		}
 	}  // Since it does not destroy on load, we can access its properties from any scene

@@ -56,7 +56,7 @@ public class positiontracker : UnityEngine.MonoBehaviour
         // Guards the division below; a zero track length leaves markers where they were.
         if (Constant_Init.TotalTrackLength == 0) return;
 		// Integer maths in the same order: bar length 200, distance 300, 2 laps of 600 gives 50.
-		int curNormLength = (int) (Constant_Init.positiontrackerlength * checkpointCrossed / (Constant_Init.noOfLaps * Constant_Init.TotalTrackLength));
+		int curNormLength = Constant_Init.positiontrackerlength * checkpointCrossed / (Constant_Init.noOfLaps * Constant_Init.TotalTrackLength);
 		int curleftEdge = curNormLength + 7;
 		UnityEngine.Rect inset = CarColor[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(carNumber)].pixelInset;
 		inset.y = curleftEdge;

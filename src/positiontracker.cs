@@ -16,7 +16,7 @@ public class positiontracker : UnityEngine.MonoBehaviour
 		// Place is only recomputed while gameState is 0; otherwise the last value stays.
 		if (Constant_Init.gameState == 0)
 		{
-			int max_count = Constant_Init.noOfCars;
+			int place = Constant_Init.noOfCars;
 			
 			// Starts at noOfCars and drops one for each car strictly behind the player; ties count
 			// as ahead, so 5 cars with 2 behind gives place 3.
@@ -28,9 +28,9 @@ public class positiontracker : UnityEngine.MonoBehaviour
 				}
 				
 				if (!(Constant_Init.cPlayerDistanceCrossed[x] >= Constant_Init.playerDistanceCrossed))
-					max_count--;
+					place--;
 			}
-			Constant_Init.playerPosition = max_count;
+			Constant_Init.playerPosition = place;
 		}
 	
 		
@@ -57,9 +57,9 @@ public class positiontracker : UnityEngine.MonoBehaviour
         if (Constant_Init.TotalTrackLength == 0) return;
 		// Integer maths in the same order: bar length 200, distance 300, 2 laps of 600 gives 50.
 		int curNormLength = Constant_Init.positiontrackerlength * checkpointCrossed / (Constant_Init.noOfLaps * Constant_Init.TotalTrackLength);
-		int curleftEdge = curNormLength + 7;
+		int curBottomEdge = curNormLength + 7;
 		UnityEngine.Rect inset = CarColor[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(carNumber)].pixelInset;
-		inset.y = curleftEdge;
+		inset.y = curBottomEdge;
 		CarColor[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(carNumber)].pixelInset = inset;
 	}
 	

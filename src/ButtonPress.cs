@@ -11,8 +11,8 @@ public class ButtonPress : UnityEngine.MonoBehaviour
 	private UnityEngine.Texture2D normalTexture;
 	private float ConstantPercentage;
 	
-	private float height;
-	private float width;
+	private float shrinkHeight;
+	private float shrinkWidth;
 	private float ActualHeight;
 	private float ActualWidth;
 	private float ActualX;
@@ -33,8 +33,8 @@ public class ButtonPress : UnityEngine.MonoBehaviour
 		ActualHeight = guiTexture.pixelInset.height;
 		ActualWidth = guiTexture.pixelInset.width;
 		// Shrink step is 5.5% of the starting size, e.g. 100 px wide gives 5.5 px.
-		height = (guiTexture.pixelInset.height * ConstantPercentage / 100);
-		width = (guiTexture.pixelInset.width * ConstantPercentage / 100);
+		shrinkHeight = (guiTexture.pixelInset.height * ConstantPercentage / 100);
+		shrinkWidth = (guiTexture.pixelInset.width * ConstantPercentage / 100);
 		ActualX = guiTexture.pixelInset.x;
 		ActualY = guiTexture.pixelInset.y;
 	}
@@ -61,8 +61,8 @@ public class ButtonPress : UnityEngine.MonoBehaviour
 	public virtual void  OnMouseDown ()
 	{
 		UnityEngine.Rect inset = guiTexture.pixelInset;
-		inset.height = (inset.height - height);
-		inset.width = (inset.width - width);
+		inset.height = (inset.height - shrinkHeight);
+		inset.width = (inset.width - shrinkWidth);
 		// Offsets by half the lost size so the button shrinks about its centre.
 		inset.x = ActualX + ((ActualWidth - inset.width) / 2);
 		inset.y = ActualY + ((ActualHeight - inset.height) / 2);

@@ -11,8 +11,8 @@ public class GameCenterButton : UnityEngine.MonoBehaviour
 	private UnityEngine.Texture2D normalTexture;
 	private float ConstantPercentage;
 	
-	private float height;
-	private float width;
+	private float shrinkHeight;
+	private float shrinkWidth;
 	private float ActualHeight;
 	private float ActualWidth;
 	private float ActualX;
@@ -30,8 +30,8 @@ public class GameCenterButton : UnityEngine.MonoBehaviour
 		ActualHeight = guiTexture.pixelInset.height;
 		ActualWidth = guiTexture.pixelInset.width;
 		// Shrink step is 5.5% of the starting size, e.g. 40 px high gives 2.2 px.
-		height = (guiTexture.pixelInset.height * ConstantPercentage / 100);
-		width = (guiTexture.pixelInset.width * ConstantPercentage / 100);
+		shrinkHeight = (guiTexture.pixelInset.height * ConstantPercentage / 100);
+		shrinkWidth = (guiTexture.pixelInset.width * ConstantPercentage / 100);
 		ActualX = guiTexture.pixelInset.x;
 		ActualY = guiTexture.pixelInset.y;
 	}
@@ -52,8 +52,8 @@ public class GameCenterButton : UnityEngine.MonoBehaviour
 	{
 		// Works from the current inset, so each press without a release shrinks it further.
 		UnityEngine.Rect inset = guiTexture.pixelInset;
-		inset.height = (inset.height - height);
-		inset.width = (inset.width - width);
+		inset.height = (inset.height - shrinkHeight);
+		inset.width = (inset.width - shrinkWidth);
 		// Half the lost width and height is added back to keep the button centred.
 		inset.x = ActualX + ((ActualWidth - inset.width) / 2);
 		inset.y = ActualY + ((ActualHeight - inset.height) / 2);
